@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -866,18 +866,10 @@ namespace Multimedia_Win
 
                 Comm_Class.BeepUp.Beep(500, 700);
 
-                // NONO switches the LED sign off. Otherwise NWIDTH and NHEIGHT go through
-                // int.Parse, so both keys must hold integers or the call throws after the beep.
-                if (_LEDDISPLAY != "NONO") Comm_Class.Send_LED(S_NUMBER.ToString().Split(',')[1],
-                                                                int.Parse(_NWIDTH),
-                                                                int.Parse(_NHEIGHT),
-                                                                _LEDDISPLAY,
-                                                                _LEDCOMPORT,
-                                                                _LEDBAUDRATE,
-                                                                _LEDIP,
-                                                                _LEDIPPORT,
-                                                                _LEDIPMASK,
-                                                                _LEDCARDID);
+                // NONO switches the LED sign off. Send_LED takes the sign's size and the
+                // LEDDISPLAY, LEDCOMPORT, LEDBAUDRATE, LEDIP, LEDIPPORT, LEDIPMASK and LEDCARDID
+                // keys itself.
+                if (_LEDDISPLAY != "NONO") Send_LED(S_NUMBER.ToString().Split(',')[1]);
 
             }
 

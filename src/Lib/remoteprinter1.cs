@@ -27,7 +27,7 @@ namespace Multimedia_Win.Lib
             {
 
                 TCPclient = new TcpClient();
-                var result = TCPclient.BeginConnect("192.168.0.33", 9100, null, null);
+                var result = TCPclient.BeginConnect(Properties.Settings.Default.RemotePrinterIP, 9100, null, null);
                 // Waits at most 2.3 seconds for the connection; on timeout the client is closed
                 // and the thrown exception is caught, so callers get false instead of blocking.
                 var success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2.3));

@@ -9,27 +9,29 @@ namespace Multimedia_Win
     using System.Text;
     using System.Windows.Forms;
 
-    public class FormPanel04_0101 : Form
+    public class FormPanel04_01 : Form
     {
         private TableLayoutPanel tableLayoutPanel1;
         private Label label_Service1;
         private Label label_Service2;
         private Label label_Service3;
         private Label label_Service4;
-        private Label label_Count1;
-        private Label label_Count2;
+        public Label label_Count1;
+        public Label label_Count2;
         private Label label_Count3;
         private Label label_Count4;
-        private Label label_Number1;
-        private Label label_Number2;
+        public Label label_Number1;
+        public Label label_Number2;
         private Label label_Number3;
         private Label label_Number4;
-        private Label label_Title1;
+        public Label label_Title1;
         private Label label_Title2;
         private Timer timer1;
         private Timer timer_ChangePage;
-        private Label label_Wait1;
-        private Label label_Wait2;
+        public Label label_Wait1;
+        public Label label_Wait2;
+        public Label label3;
+        public Label label4;
         private Label label_Wait3;
         private Label label_Wait4;
         protected override CreateParams CreateParams
@@ -77,7 +79,7 @@ namespace Multimedia_Win
         public string _TXT = "";
         private IContainer components = null;
 
-        public FormPanel04_0101()
+        public FormPanel04_01()
         {
             this.InitializeComponent();
         }
@@ -383,6 +385,8 @@ namespace Multimedia_Win
             this.label_Wait2 = new System.Windows.Forms.Label();
             this.label_Wait3 = new System.Windows.Forms.Label();
             this.label_Wait4 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -419,6 +423,8 @@ namespace Multimedia_Win
             this.tableLayoutPanel1.Controls.Add(this.label_Wait2, 3, 4);
             this.tableLayoutPanel1.Controls.Add(this.label_Wait3, 3, 6);
             this.tableLayoutPanel1.Controls.Add(this.label_Wait4, 3, 8);
+            this.tableLayoutPanel1.Controls.Add(this.label3, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.label4, 3, 1);
             this.tableLayoutPanel1.Cursor = System.Windows.Forms.Cursors.No;
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
@@ -683,7 +689,30 @@ namespace Multimedia_Win
             this.label_Wait4.Text = "000";
             this.label_Wait4.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             // 
-            // FormPanel04_0101
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.label3.Font = new System.Drawing.Font("標楷體", 36F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+            this.label3.ForeColor = System.Drawing.Color.White;
+            this.label3.Name = "label3";
+            this.label3.TabIndex = 18;
+            this.label3.Text = "服務項目";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.tableLayoutPanel1.SetColumnSpan(this.label4, 5);
+            this.label4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.label4.Font = new System.Drawing.Font("標楷體", 36F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+            this.label4.ForeColor = System.Drawing.Color.White;
+            this.label4.Name = "label4";
+            this.label4.TabIndex = 19;
+            this.label4.Text = "等待　　櫃台　　　號碼";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // FormPanel04_01
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(11F, 21F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
