@@ -1,8 +1,14 @@
 #!/usr/bin/env bash
-# Builds the program and its tests and runs the tests under Xvfb and Mono.
+# Builds the program and its tests, starts the stand-ins from stubs/ and runs the tests under Xvfb
+# and Mono.
 set -u
 cd "$(dirname "$0")"
 dotnet build tests/Multimedia_Win.Tests.csproj -nologo -v q || exit 1
+export PRINTER_LOG=$(mktemp)
+python3 stubs/server.py &
+server=$!
+trap 'kill $server' EXIT
+sleep 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 out=$(mktemp)
 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Multimedia_Win.Tests.dll -parallel none 2>&1 | tee "$out"

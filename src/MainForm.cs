@@ -1626,9 +1626,9 @@ namespace Multimedia_Win
                     if (_GETSUPSERVICE.Length > 33 && _GETSUPSERVICE.Length <= 44)
                     {
                         string q1 = _GETSUPSERVICE.Substring(0, 10);
-                        string q2 = _GETSUPSERVICE.Substring(12, 10);
-                        string q3 = _GETSUPSERVICE.Substring(23, 10);
-                        string q4 = _GETSUPSERVICE.Substring(34, 10);
+                        string q2 = _GETSUPSERVICE.Substring(11, 10);
+                        string q3 = _GETSUPSERVICE.Substring(22, 10);
+                        string q4 = _GETSUPSERVICE.Substring(33, 10);
 
                         using (SqlDataAdapter da = new SqlDataAdapter("", _ConnectString))
                         {
@@ -1654,10 +1654,10 @@ namespace Multimedia_Win
                     if (_GETSUPSERVICE.Length > 44 && _GETSUPSERVICE.Length <= 55)
                     {
                         string q1 = _GETSUPSERVICE.Substring(0, 10);
-                        string q2 = _GETSUPSERVICE.Substring(12, 10);
-                        string q3 = _GETSUPSERVICE.Substring(23, 10);
-                        string q4 = _GETSUPSERVICE.Substring(34, 10);
-                        string q5 = _GETSUPSERVICE.Substring(45, 10);
+                        string q2 = _GETSUPSERVICE.Substring(11, 10);
+                        string q3 = _GETSUPSERVICE.Substring(22, 10);
+                        string q4 = _GETSUPSERVICE.Substring(33, 10);
+                        string q5 = _GETSUPSERVICE.Substring(44, 10);
 
                         using (SqlDataAdapter da = new SqlDataAdapter("", _ConnectString))
                         {
@@ -1684,11 +1684,11 @@ namespace Multimedia_Win
                     if (_GETSUPSERVICE.Length > 55 && _GETSUPSERVICE.Length <= 66)
                     {
                         string q1 = _GETSUPSERVICE.Substring(0, 10);
-                        string q2 = _GETSUPSERVICE.Substring(12, 10);
-                        string q3 = _GETSUPSERVICE.Substring(23, 10);
-                        string q4 = _GETSUPSERVICE.Substring(34, 10);
-                        string q5 = _GETSUPSERVICE.Substring(45, 10);
-                        string q6 = _GETSUPSERVICE.Substring(56, 10);
+                        string q2 = _GETSUPSERVICE.Substring(11, 10);
+                        string q3 = _GETSUPSERVICE.Substring(22, 10);
+                        string q4 = _GETSUPSERVICE.Substring(33, 10);
+                        string q5 = _GETSUPSERVICE.Substring(44, 10);
+                        string q6 = _GETSUPSERVICE.Substring(55, 10);
 
                         using (SqlDataAdapter da = new SqlDataAdapter("", _ConnectString))
                         {

@@ -19,11 +19,22 @@ namespace Multimedia_Win.Tests
         protected static readonly string Today = DateTime.Now.ToString("yyyy-MM-dd");
         readonly string home = Environment.CurrentDirectory;
 
+        List<string> lines;
+
         protected Station(params string[] settings)
+        {
+            lines = File.ReadAllLines(Path.Combine(home, "SetDefault.txt")).ToList();
+            Use(settings);
+        }
+
+        /// <summary>
+        /// Moves to a new folder whose SetDefault.txt also has these keys (the program keeps the
+        /// file it has read open).
+        /// </summary>
+        protected void Use(params string[] settings)
         {
             string folder = Path.Combine(Path.GetTempPath(), "station-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            var lines = File.ReadAllLines(Path.Combine(home, "SetDefault.txt")).ToList();
             foreach (string setting in settings)
             {
                 lines.RemoveAll(l => l.Split('|')[0] == setting.Split('|')[0]);
@@ -82,7 +93,7 @@ namespace Multimedia_Win.Tests
                 connection.Open();
                 var command = new SqlCommand(statement, connection);
                 for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@P" + i, values[i]);
+                    command.Parameters.AddWithValue("@P" + i, values[i] ?? DBNull.Value);
                 command.ExecuteNonQuery();
             }
         }
@@ -105,6 +116,20 @@ namespace Multimedia_Win.Tests
                     }
                 return rows;
             }
+        }
+
+        /// <summary>Empties the database and gives it three projects and the board kinds.</summary>
+        protected static void Reset()
+        {
+            Sql("DELETE FROM RUN_GETRECORD; DELETE FROM BS_DISPLAYSET; DELETE FROM BS_ARGUMENT_DETAIL; DELETE FROM BS_NUMBERPROJECT");
+            Sql("INSERT INTO BS_NUMBERPROJECT (NP_ID, NP_NAME) VALUES ('A000000001', N'掛號'), ('A000000002', N'批價'), ('A000000003', N'領藥')");
+            Sql("INSERT INTO BS_ARGUMENT_DETAIL (QKIND, QNO, CONDITION01, CONDITION02) VALUES ('PANEL_KIND', '01', 'BoardDisplay01', NULL), ('PANEL_KIND', '03', 'BoardDisplay02', NULL), ('SYSTEMSET', '02', NULL, 'BackGround.png')");
+        }
+
+        protected static void Panel(string panelNo, string showKind, string panelKind, string project, string anumber, bool support = false, string supportIds = null)
+        {
+            Sql("INSERT INTO BS_DISPLAYSET (PANEL_NO, SHOW_KIND, PANEL_KIND, NPID, USE_UID, ANUMBER, SUPPORT_CODE, SUPPORT_NPID) VALUES (@P0, @P1, @P2, @P3, N'王小明', @P4, @P5, @P6)",
+                panelNo, showKind, panelKind, project, anumber, support, supportIds);
         }
 
         /// <summary>A waiting ticket of today, taken at the given time.</summary>
