@@ -103,6 +103,11 @@ namespace Multimedia_Win
 
         private void FormPanel03_Load(object sender, EventArgs e)
         {
+            // The design sizes and bounds are kept before the form is resized, so that
+            // FormPanel03_Resize scales every control from them.
+            igFormWidth = this.Width;
+            igFormHeight = this.Height;
+            InitConTag(this);
             this.Width = 1920;
             this.Height = 1080;
 
@@ -112,6 +117,7 @@ namespace Multimedia_Win
             SetSystemData("DISPLAYAREA");
 
             InitWebSite(_PANELID);
+            SetBKImage();
         }
 
         /// <summary>

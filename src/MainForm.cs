@@ -1079,6 +1079,11 @@ namespace Multimedia_Win
                             }
                         }
                     }
+                    // PANEL_KIND 02 is the area display.
+                    if (_dt.Rows[0]["PANEL_KIND"].ToString() == "02")
+                    {
+                        new FormPanel03A().Show();
+                    }
                     if (_PANEL04_CHARSIZE != "NONO")
                     {
 
