@@ -31,6 +31,7 @@ namespace Multimedia_Win.Tests
             Assert.Equal("面板號碼：0", Text(form, "labelControl_APP"));
             Assert.Equal("批價,領藥", Text(form, "label_SUPPORT"));
             Assert.True(Member<Button>(form, "button_SUPPORT").Enabled);
+            Assert.Equal(form._FORM04LABELTITLE, form._FormPanel04_04.label_Title1.Text);
 
             Use("PANELID|T02");
             form = Shown(new MainForm());

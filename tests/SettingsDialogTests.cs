@@ -17,13 +17,13 @@ namespace Multimedia_Win.Tests
         public void ShutdownSettingsSaveWhatTheyLoadAndKeepDefaultsForAnotherFieldCount()
         {
             var dialog = Shown(new FShutdownSettings());
-            ClosingMessageBox(() => Control<Button>(dialog, b => b.Text == "完成/儲存").PerformClick());
+            Closing("提示", () => Control<Button>(dialog, b => b.Text == "完成/儲存").PerformClick());
             Assert.Equal("18:00|12:00|13:30|False", File.ReadAllText("ShutdownConfig.txt"));
 
             File.WriteAllText("ShutdownConfig.txt", "21:15|11:00|12:45|True");
             dialog = Shown(new FShutdownSettings());
             Assert.True(Control<CheckBox>(dialog, c => true).Checked);
-            ClosingMessageBox(() => Control<Button>(dialog, b => b.Text == "完成/儲存").PerformClick());
+            Closing("提示", () => Control<Button>(dialog, b => b.Text == "完成/儲存").PerformClick());
             Assert.Equal("21:15|11:00|12:45|True", File.ReadAllText("ShutdownConfig.txt"));
 
             File.WriteAllText("ShutdownConfig.txt", "21:15|11:00|True");
@@ -39,7 +39,7 @@ namespace Multimedia_Win.Tests
             var dialog = Shown(new FSpeechRateSet());
             Assert.Equal(5, Control<TrackBar>(dialog, t => true).Value);
             Control<TrackBar>(dialog, t => true).Value = -4;
-            ClosingMessageBox(() => Control<Button>(dialog, b => b.Text == "完成/儲存").PerformClick());
+            Closing("提示", () => Control<Button>(dialog, b => b.Text == "完成/儲存").PerformClick());
             Assert.Equal("-4", File.ReadAllText("SpeechRate.txt"));
 
             File.WriteAllText("SpeechRate.txt", "11");

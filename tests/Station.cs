@@ -72,18 +72,23 @@ namespace Multimedia_Win.Tests
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
-        /// <summary>Closes the MessageBox that the action opens, once it shows.</summary>
-        protected static void ClosingMessageBox(Action action)
+        /// <summary>Closes the modal window with this title (a MessageBox, a dialog) once it shows.</summary>
+        protected static int Closing(string title, Action action)
         {
+            int closed = 0;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Text == "提示").ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Text == title).ToList())
+                {
                     form.Close();
+                    closed++;
+                }
             };
             timer.Start();
             action();
             timer.Dispose();
+            return closed;
         }
 
         protected static void Sql(string statement, params object[] values)
