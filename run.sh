@@ -7,7 +7,7 @@ dotnet build src/Multimedia_Win.csproj -nologo -v q || exit 1
 python3 stubs/server.py &
 server=$!
 trap 'kill $server' EXIT
-sleep 1
+for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
 mkdir -p run
 cp -r src/bin/Debug/net48/. run/
 [ $# -gt 0 ] && sed -i "s/^PANELID|.*/PANELID|$1/" run/SetDefault.txt

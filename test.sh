@@ -8,7 +8,7 @@ export PRINTER_LOG=$(mktemp)
 python3 stubs/server.py &
 server=$!
 trap 'kill $server' EXIT
-sleep 1
+for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 out=$(mktemp)
 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Multimedia_Win.Tests.dll -parallel none 2>&1 | tee "$out"
