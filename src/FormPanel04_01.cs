@@ -249,8 +249,7 @@ namespace Multimedia_Win
                 }
             }
             // Only one timer runs at a time. With several pages, timer_ChangePage both advances
-            // and refreshes. Otherwise timer1 refreshes page _NowPage in place. Both fire every
-            // 5000 ms.
+            // and refreshes. Otherwise timer1 refreshes page 1 in place. Both fire every 5000 ms.
             if (this._PageQty > 1)
             {
                 this.timer1.Enabled = false;
@@ -258,6 +257,7 @@ namespace Multimedia_Win
             }
             else
             {
+                this._NowPage = 1;
                 this.timer1.Enabled = true;
                 this.timer_ChangePage.Enabled = false;
             }

@@ -54,6 +54,13 @@ namespace Multimedia_Win.Tests
 
             Call(board, "timer_ChangePage_Tick", null, EventArgs.Empty);
             Assert.Equal("1", Slot(board, "label_Count", 1));
+
+            // Back to one page while page 2 shows: the next refresh shows page 1 again.
+            Sql("DELETE FROM BS_DISPLAYSET WHERE PANEL_NO IN ('T05', 'T06')");
+            Call(board, "timer_ChangePage_Tick", null, EventArgs.Empty);
+            Assert.True(Member<Timer>(board, "timer1").Enabled);
+            Call(board, "timer1_Tick", null, EventArgs.Empty);
+            Assert.Equal("1", Slot(board, "label_Count", 1));
         }
 
         [Fact]
