@@ -1141,10 +1141,9 @@ namespace Multimedia_Win
                         }
                         LoadMessageTXT();
                     }
-                    // This block uses _FormPanel04_01, so a PANEL04_CHARSIZE other than NONO needs
-                    // PANEL_KIND C01. label3 and label4 take PANEL01_CHARSIZE, which must then be
-                    // numeric too.
-                    if (_PANEL04_CHARSIZE != "NONO")
+                    // Only the C01 board is sized. label3 and label4 take PANEL01_CHARSIZE, which
+                    // must then be numeric too.
+                    if (_FormPanel04_01 != null && _PANEL04_CHARSIZE != "NONO")
                     {
                         _FormPanel04_01.label_Count1.Font = new Font("微軟正黑體", Convert.ToInt32(_PANEL04_CHARSIZE), FontStyle.Bold);
                         _FormPanel04_01.label_Count2.Font = new Font("微軟正黑體", Convert.ToInt32(_PANEL04_CHARSIZE), FontStyle.Bold);
@@ -1157,9 +1156,8 @@ namespace Multimedia_Win
                         _FormPanel04_01.label4.Font = new Font("微軟正黑體", Convert.ToInt32(_PANEL01_CHARSIZE), FontStyle.Bold);
                     }
 
-                    // The value becomes the bottom margin of both wait labels, and it also needs
-                    // the C01 form.
-                    if (_PANEL04_WAITHEIGHT != "NONO")
+                    // The value becomes the bottom margin of both wait labels of the C01 board.
+                    if (_FormPanel04_01 != null && _PANEL04_WAITHEIGHT != "NONO")
                     {
                         _FormPanel04_01.label_Wait1.Margin = new Padding(20, 0, 2, Convert.ToInt32(_PANEL04_WAITHEIGHT));
                         _FormPanel04_01.label_Wait2.Margin = new Padding(20, 0, 2, Convert.ToInt32(_PANEL04_WAITHEIGHT));

@@ -70,6 +70,13 @@ namespace Multimedia_Win.Tests
             Use("ALLOWBROADCAST|1");
             form = Shown(new MainForm());
             Assert.False(form._FormPanel04_01.Visible);
+
+            // A SHOW_KIND 04 panel of another kind has no board to size.
+            Panel("K05", "04", "00", null, null);
+            Use("PANELID|K05");
+            form = Shown(new MainForm());
+            Assert.Null(form._FormPanel04_01);
+            Assert.Equal(4, Application.OpenForms.OfType<FGetNumber>().Count());
         }
 
         [Fact]
