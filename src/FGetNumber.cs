@@ -74,7 +74,7 @@ namespace Multimedia_Win
         private void Load_Default()
         {
             string line;
-            System.IO.StreamReader file = new System.IO.StreamReader("SetDefault.txt", Encoding.Default);
+            using (System.IO.StreamReader file = new System.IO.StreamReader("SetDefault.txt", Encoding.Default))
             while ((line = file.ReadLine()) != null)
             {
                 switch (line.Split('|')[0].ToString())
@@ -99,7 +99,6 @@ namespace Multimedia_Win
                         break;
                 }
             }
-            file.Close();
             _ConnectString = string.Format("server = {0}; database = {1}; UID = {2}; PWD = {3}", _MSSQL, _DB, _Login, _Passwd);
         }
 

@@ -130,7 +130,7 @@ namespace Multimedia_Win
             String sLine;
             // The path is relative to the working directory, and the file is decoded with the
             // system ANSI code page.
-            StreamReader File = new StreamReader("SetDefault.txt", System.Text.Encoding.Default);
+            using (StreamReader File = new StreamReader("SetDefault.txt", System.Text.Encoding.Default))
             while ((sLine = File.ReadLine()) != null)
             {
 

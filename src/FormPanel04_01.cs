@@ -95,7 +95,7 @@ namespace Multimedia_Win
             // Each line is read as "KEY|value" and split on the first '|'. Unknown keys are
             // ignored, and a later line with the same key overwrites an earlier one. A known key
             // with no '|' throws. The relative path resolves against the working directory.
-            StreamReader reader = new StreamReader("SetDefault.txt", Encoding.Default);
+            using (StreamReader reader = new StreamReader("SetDefault.txt", Encoding.Default))
             while ((str = reader.ReadLine()) != null)
             {
                 string str2 = str.Split(new char[] { '|' })[0].ToString();

@@ -129,7 +129,7 @@ namespace Multimedia_Win
             // SetDefault.txt is read from the current directory in the system ANSI code page, one
             // KEY|value pair per line. Unknown keys are ignored, a later duplicate key overwrites
             // an earlier one, and any text after a second | is dropped.
-            System.IO.StreamReader file = new System.IO.StreamReader("SetDefault.txt", Encoding.Default);
+            using (System.IO.StreamReader file = new System.IO.StreamReader("SetDefault.txt", Encoding.Default))
 
             while ((line = file.ReadLine()) != null)
             {

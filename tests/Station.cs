@@ -28,8 +28,7 @@ namespace Multimedia_Win.Tests
         }
 
         /// <summary>
-        /// Moves to a new folder whose SetDefault.txt also has these keys (the program keeps the
-        /// file it has read open).
+        /// Moves to a new folder whose SetDefault.txt also has these keys.
         /// </summary>
         protected void Use(params string[] settings)
         {
