@@ -265,12 +265,11 @@ namespace Multimedia_Win
             // A null array gives a null image instead of an exception.
             if (byteArrayIn == null)
                 return null;
-            using (System.IO.MemoryStream ms = new MemoryStream(byteArrayIn))
-            {
-                System.Drawing.Image retunImage = System.Drawing.Image.FromStream(ms);
-                ms.Flush();
-                return retunImage;
-            }
+            // The image reads from the stream for as long as it lives, so the stream stays open.
+            System.IO.MemoryStream ms = new MemoryStream(byteArrayIn);
+            System.Drawing.Image retunImage = System.Drawing.Image.FromStream(ms);
+            ms.Flush();
+            return retunImage;
         }
 
 
