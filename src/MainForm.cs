@@ -437,7 +437,7 @@ namespace Multimedia_Win
 
             labelControl_PANELID.Text = string.Format("站台編號：{0}", _PANELID);
 
-            if (NEW_NUM == "NODATA")
+            if (NEW_NUM.Split(',')[0] == "NODATA")
             {
                 labelControl_NAME.Text = string.Format("站台名稱：{0}", Get_NPNAME_PANEL(_PANELID.ToString()));
                 labelControl_APP.Text = string.Format("面板號碼：{0}", "0");
@@ -1417,7 +1417,7 @@ namespace Multimedia_Win
 
         /// <summary>
         /// Pause writes 暫停服務 to both board forms and disables both call buttons. Clearing it
-        /// empties that text and enables both buttons.
+        /// empties that text, enables the call button and the support button by SUPPORT_CODE.
         /// </summary>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
@@ -1434,7 +1434,7 @@ namespace Multimedia_Win
                 _FormPanel01A.label_NP_NAME.Text = "";
                 _FormPanel01B.label_NP_NAME.Text = "";
                 simpleButton1.Enabled = true;
-                button_SUPPORT.Enabled = true;
+                CheckSupportBtn(_PANELID);
             }
         }
 
