@@ -130,7 +130,6 @@ namespace Multimedia_Win
             // KEY|value pair per line. Unknown keys are ignored, a later duplicate key overwrites
             // an earlier one, and any text after a second | is dropped.
             using (System.IO.StreamReader file = new System.IO.StreamReader("SetDefault.txt", Encoding.Default))
-
             while ((line = file.ReadLine()) != null)
             {
 
