@@ -91,95 +91,94 @@ namespace Multimedia_Win
 
         private void Load_Default()
         {
-            string str;
+            string line;
             // Each line is read as "KEY|value" and split on the first '|'. Unknown keys are
             // ignored, and a later line with the same key overwrites an earlier one. A known key
             // with no '|' throws. The relative path resolves against the working directory.
             using (StreamReader reader = new StreamReader("SetDefault.txt", Encoding.Default))
-            while ((str = reader.ReadLine()) != null)
+            while ((line = reader.ReadLine()) != null)
             {
-                string str2 = str.Split(new char[] { '|' })[0].ToString();
-                switch (str2)
+                switch (line.Split('|')[0].ToString())
                 {
                     case "MSSQL":
-                        this._MSSQL = str.Split(new char[] { '|' })[1].ToString();
+                        this._MSSQL = line.Split('|')[1].ToString();
                         break;
                     case "DB":
-                        this._DB = str.Split(new char[] { '|' })[1].ToString();
+                        this._DB = line.Split('|')[1].ToString();
                         break;
                     case "Login":
-                        this._Login = str.Split(new char[] { '|' })[1].ToString();
+                        this._Login = line.Split('|')[1].ToString();
                         break;
                     case "Passwd":
-                        this._Passwd = str.Split(new char[] { '|' })[1].ToString();
+                        this._Passwd = line.Split('|')[1].ToString();
                         break;
                     case "WebSite":
-                        this._WebSite = str.Split(new char[] { '|' })[1].ToString();
+                        this._WebSite = line.Split('|')[1].ToString();
                         break;
                     case "SystemMode":
-                        this._SystemMode = str.Split(new char[] { '|' })[1].ToString();
+                        this._SystemMode = line.Split('|')[1].ToString();
                         break;
                     case "UploadDir":
-                        this._UploadDir = str.Split(new char[] { '|' })[1].ToString();
+                        this._UploadDir = line.Split('|')[1].ToString();
                         // For example, "D:\Up" gives "D:\Up\HstyFiles".
-                        this._UploadDirHsty = string.Format("{0}\\HstyFiles", str.Split(new char[] { '|' })[1].ToString());
+                        this._UploadDirHsty = string.Format("{0}\\HstyFiles", line.Split('|')[1].ToString());
                         break;
                     case "PName":
-                        this._PName = str.Split(new char[] { '|' })[1].ToString();
+                        this._PName = line.Split('|')[1].ToString();
                         break;
                     case "PANELID":
-                        this._PANELID = str.Split(new char[] { '|' })[1].ToString();
+                        this._PANELID = line.Split('|')[1].ToString();
                         break;
                     case "PANELID01":
-                        this._PANELID01 = str.Split(new char[] { '|' })[1].ToString();
+                        this._PANELID01 = line.Split('|')[1].ToString();
                         break;
                     case "PANELID02":
-                        this._PANELID02 = str.Split(new char[] { '|' })[1].ToString();
+                        this._PANELID02 = line.Split('|')[1].ToString();
                         break;
                     case "PANELID03":
-                        this._PANELID03 = str.Split(new char[] { '|' })[1].ToString();
+                        this._PANELID03 = line.Split('|')[1].ToString();
                         break;
                     case "PANELID04":
-                        this._PANELID04 = str.Split(new char[] { '|' })[1].ToString();
+                        this._PANELID04 = line.Split('|')[1].ToString();
                         break;
                     case "PANELID05":
-                        this._PANELID05 = str.Split(new char[] { '|' })[1].ToString();
+                        this._PANELID05 = line.Split('|')[1].ToString();
                         break;
                     case "PANELID06":
-                        this._PANELID06 = str.Split(new char[] { '|' })[1].ToString();
+                        this._PANELID06 = line.Split('|')[1].ToString();
                         break;
                     case "LEDDISPLAY":
-                        this._LEDDISPLAY = str.Split(new char[] { '|' })[1].ToString();
+                        this._LEDDISPLAY = line.Split('|')[1].ToString();
                         break;
                     case "LEDCOMPORT":
-                        this._LEDCOMPORT = str.Split(new char[] { '|' })[1].ToString();
+                        this._LEDCOMPORT = line.Split('|')[1].ToString();
                         break;
                     case "LEDBAUDRATE":
-                        this._LEDBAUDRATE = str.Split(new char[] { '|' })[1].ToString();
+                        this._LEDBAUDRATE = line.Split('|')[1].ToString();
                         break;
                     case "LEDCARDID":
-                        this._LEDCARDID = str.Split(new char[] { '|' })[1].ToString();
+                        this._LEDCARDID = line.Split('|')[1].ToString();
                         break;
                     case "LEDIP":
-                        this._LEDIP = str.Split(new char[] { '|' })[1].ToString();
+                        this._LEDIP = line.Split('|')[1].ToString();
                         break;
                     case "LEDIPPORT":
-                        this._LEDIPPORT = str.Split(new char[] { '|' })[1].ToString();
+                        this._LEDIPPORT = line.Split('|')[1].ToString();
                         break;
                     case "LEDIPMASK":
-                        this._LEDIPMASK = str.Split(new char[] { '|' })[1].ToString();
+                        this._LEDIPMASK = line.Split('|')[1].ToString();
                         break;
                     case "NWIDTH":
-                        this._NWIDTH = str.Split(new char[] { '|' })[1].ToString();
+                        this._NWIDTH = line.Split('|')[1].ToString();
                         break;
                     case "NHEIGHT":
-                        this._NHEIGHT = str.Split(new char[] { '|' })[1].ToString();
+                        this._NHEIGHT = line.Split('|')[1].ToString();
                         break;
                 }
             }
             // The connection string is built only after the whole file is read, so key order in
             // the file does not matter.
-            this._ConnectString = string.Format("server = {0}; database = {1}; UID = {2}; PWD = {3}", new object[] { this._MSSQL, this._DB, this._Login, this._Passwd });
+            this._ConnectString = string.Format("server = {0}; database = {1}; UID = {2}; PWD = {3}", this._MSSQL, this._DB, this._Login, this._Passwd);
         }
 
         /// <summary>
