@@ -190,12 +190,12 @@ namespace Multimedia_Win
         {
             get
             {
-                return string.Format("{0}", this._PANEL_NO.ToString());
+                return this._PANEL_NO;
             }
             set
             {
-                this._PANEL_NO = value.ToString().Split(new char[] { '|' })[0];
-                this._ConnectString = value.ToString().Split(new char[] { '|' })[1];
+                this._PANEL_NO = value.Split('|')[0];
+                this._ConnectString = value.Split('|')[1];
             }
         }
 
@@ -208,12 +208,10 @@ namespace Multimedia_Win
         private void Show_Init(int _PAGE)
         {
             this.INIT_DISPLAY();
-            int num = 0;
-            int num2 = 0;
-            num2 = _PAGE * 4;
-            // Row window for the page. Page 2 gives num = 4 and num2 = 8, and slot index = i -
-            // num.
-            num = num2 - 4;
+            int lastRow = _PAGE * 4;
+            // Row window for the page. Page 2 gives firstRow = 4 and lastRow = 8, and slot index =
+            // i - firstRow.
+            int firstRow = lastRow - 4;
             string cmdText = " EXEC GET_PANELSTATUS @PANEL_NO ";
             SqlConnection connection = new SqlConnection(this._ConnectString);
             // With an empty connection string nothing is queried. The slots stay cleared and both
@@ -235,15 +233,13 @@ namespace Multimedia_Win
             {
                 // Page count is the row count divided by four, rounded up. For example, 9 rows
                 // give 3 pages. _PageQty keeps its old value when the query returns no rows.
-                double num3 = dataTable.Rows.Count;
-                double num4 = Math.Ceiling(num3 / 4.0);
-                this._PageQty = int.Parse(num4.ToString());
+                this._PageQty = (int)Math.Ceiling(dataTable.Rows.Count / 4.0);
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
-                    if ((i >= num) && (i <= num2))
+                    if ((i >= firstRow) && (i <= lastRow))
                     {
-                        this._TXT = string.Format("{0},{1},{2},{3},{4},{5}", new object[] { i - num, dataTable.Rows[i]["ANUMBER"].ToString(), dataTable.Rows[i]["NP_NAME"].ToString(), dataTable.Rows[i]["NOW_NP_NAME"].ToString(), dataTable.Rows[i]["NOW_NUMBER"].ToString(), dataTable.Rows[i]["WAITQTY"].ToString() });
-                        this.DisplayData(i - num, dataTable.Rows[i]["ANUMBER"].ToString(), dataTable.Rows[i]["NP_NAME"].ToString(), dataTable.Rows[i]["NOW_NP_NAME"].ToString(), dataTable.Rows[i]["NOW_NUMBER"].ToString(), dataTable.Rows[i]["WAITQTY"].ToString());
+                        this._TXT = string.Format("{0},{1},{2},{3},{4},{5}", i - firstRow, dataTable.Rows[i]["ANUMBER"].ToString(), dataTable.Rows[i]["NP_NAME"].ToString(), dataTable.Rows[i]["NOW_NP_NAME"].ToString(), dataTable.Rows[i]["NOW_NUMBER"].ToString(), dataTable.Rows[i]["WAITQTY"].ToString());
+                        this.DisplayData(i - firstRow, dataTable.Rows[i]["ANUMBER"].ToString(), dataTable.Rows[i]["NP_NAME"].ToString(), dataTable.Rows[i]["NOW_NP_NAME"].ToString(), dataTable.Rows[i]["NOW_NUMBER"].ToString(), dataTable.Rows[i]["WAITQTY"].ToString());
                     }
                 }
             }
