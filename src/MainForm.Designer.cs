@@ -126,7 +126,7 @@ namespace Multimedia_Win
             this.button_SUPPORT.TabIndex = 7;
             this.button_SUPPORT.Text = "支援叫號";
             this.button_SUPPORT.UseVisualStyleBackColor = true;
-            this.button_SUPPORT.Click += new System.EventHandler(this.button1_Click);
+            this.button_SUPPORT.Click += new System.EventHandler(this.button_SUPPORT_Click);
             // 
             // labelControl_PANELID
             // 

@@ -1366,7 +1366,7 @@ namespace Multimedia_Win
             simpleButton3.Enabled = false;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button_SUPPORT_Click(object sender, EventArgs e)
         {
             // Follows the same order as the main call, but uses the support procedure and the
             // support count label.
