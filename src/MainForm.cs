@@ -830,9 +830,6 @@ namespace Multimedia_Win
         /// </summary>
         private void Run_CALL(string _KIND)
         {
-            System.Media.SoundPlayer voiceO = new System.Media.SoundPlayer();
-            voiceO.SoundLocation = @".\VOICE\號.wav";
-
             string S_NUMBER = "NODATA";
 
             S_NUMBER = RUN_PROCESS(_PANELID, DateTime.Now.ToString("yyyy-MM-dd"), _KIND);
