@@ -1539,10 +1539,10 @@ namespace Multimedia_Win
                         da.Fill(_dt1);
 
 
-                        int a = Convert.ToInt32(_dt1.Rows.Count);
-                        label_LastQty.Text = "等待人數：" + a;
+                        int waitQty = _dt1.Rows.Count;
+                        label_LastQty.Text = "等待人數：" + waitQty;
 
-                        simpleButton1.Text = "主要(" + a + ")";
+                        simpleButton1.Text = "主要(" + waitQty + ")";
                     }
                 }
             }
@@ -1582,10 +1582,10 @@ namespace Multimedia_Win
                             da.Fill(_dt1);
 
 
-                            int a = Convert.ToInt32(_dt1.Rows.Count);
-                            label_LastQty2.Text = "等待人數：" + a;
+                            int waitQty = _dt1.Rows.Count;
+                            label_LastQty2.Text = "等待人數：" + waitQty;
 
-                            button_SUPPORT.Text = "支援(" + a + ")";
+                            button_SUPPORT.Text = "支援(" + waitQty + ")";
                         }
                     }
 
@@ -1611,10 +1611,10 @@ namespace Multimedia_Win
                             da.Fill(_dt1);
 
 
-                            int a = Convert.ToInt32(_dt1.Rows.Count);
-                            label_LastQty2.Text = "等待人數：" + a;
+                            int waitQty = _dt1.Rows.Count;
+                            label_LastQty2.Text = "等待人數：" + waitQty;
 
-                            button_SUPPORT.Text = "支援(" + a + ")";
+                            button_SUPPORT.Text = "支援(" + waitQty + ")";
                         }
 
                     }
@@ -1643,10 +1643,10 @@ namespace Multimedia_Win
                             da.Fill(_dt1);
 
 
-                            int a = Convert.ToInt32(_dt1.Rows.Count);
-                            label_LastQty2.Text = "等待人數：" + a;
+                            int waitQty = _dt1.Rows.Count;
+                            label_LastQty2.Text = "等待人數：" + waitQty;
 
-                            button_SUPPORT.Text = "支援(" + a + ")";
+                            button_SUPPORT.Text = "支援(" + waitQty + ")";
                         }
                     }
 
@@ -1673,10 +1673,10 @@ namespace Multimedia_Win
                             da.Fill(_dt1);
 
 
-                            int a = Convert.ToInt32(_dt1.Rows.Count);
-                            label_LastQty2.Text = "等待人數：" + a;
+                            int waitQty = _dt1.Rows.Count;
+                            label_LastQty2.Text = "等待人數：" + waitQty;
 
-                            button_SUPPORT.Text = "支援(" + a + ")";
+                            button_SUPPORT.Text = "支援(" + waitQty + ")";
                         }
                     }
 
@@ -1705,10 +1705,10 @@ namespace Multimedia_Win
                             da.Fill(_dt1);
 
 
-                            int a = Convert.ToInt32(_dt1.Rows.Count);
-                            label_LastQty2.Text = "等待人數：" + a;
+                            int waitQty = _dt1.Rows.Count;
+                            label_LastQty2.Text = "等待人數：" + waitQty;
 
-                            button_SUPPORT.Text = "支援(" + a + ")";
+                            button_SUPPORT.Text = "支援(" + waitQty + ")";
                         }
                     }
                 }
