@@ -69,7 +69,7 @@ namespace Multimedia_Win.Lib
 
         public bool print(string text)
         {
-            byte[] mAdd = { 0x1B, 0x64, 0x02 };//換行
+            byte[] lineFeed = { 0x1B, 0x64, 0x02 };//換行
 
             Encoding big5 = Encoding.GetEncoding(950);
 
@@ -78,8 +78,7 @@ namespace Multimedia_Win.Lib
             Byte[] encodedBytes = Encoding.Convert(Encoding.UTF8, big5, Encoding.UTF8.GetBytes(text));
 
             // The feed command follows the text in the same write.
-            List<byte> testlist = encodedBytes.Concat(mAdd).ToList();
-            byte[] textbyte = testlist.ToArray();
+            byte[] textbyte = encodedBytes.Concat(lineFeed).ToArray();
             if (print(textbyte))
             {
                 return true;
